@@ -102,6 +102,41 @@ namespace CostTests {
             return t;
         }
 
+        /// <summary>Each time a window of the named type opens, runs act on it once, outside the
+        /// timer's tick (act may open further modal windows).</summary>
+        public static Timer OnEachForm(string typeName, Action<Form> act) {
+            HashSet<Form> seen = new HashSet<Form>();
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) => {
+                foreach (Form f in Application.OpenForms) {
+                    if (f.GetType().FullName == typeName && f.Visible && seen.Add(f)) {
+                        Form g = f;
+                        g.BeginInvoke((Action)(() => act(g)));
+                        break;
+                    }
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        /// <summary>Answers every file dialog with the path given (null: cancels it).</summary>
+        public static Timer AnswerFileDialogs(Func<string> path) {
+            return OnEachForm("System.Windows.Forms.CommonDialog+DialogForm", d => {
+                string p = path();
+                if (p != null) {
+                    foreach (Control c in d.Controls)
+                        if (c is ComboBox && ((ComboBox)c).DropDownStyle != ComboBoxStyle.DropDownList) c.Text = p;
+                }
+                ((Button)(p == null ? d.CancelButton : d.AcceptButton)).PerformClick();
+            });
+        }
+
+        /// <summary>Chooses an item of the main window's メニュー.</summary>
+        public static void Menu(object form, string item) {
+            Field<ToolStripMenuItem>(form, item).PerformClick();
+        }
+
         /// <summary>A private field of the program's object, as a window shows it.</summary>
         public static T Field<T>(object o, string name) {
             for (Type t = o.GetType(); t != null; t = t.BaseType) {
