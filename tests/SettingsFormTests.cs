@@ -1,35 +1,36 @@
+using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonSettings;
 using cost;
 using Xunit;
+using static CostTests.MainFormTests;
 
 namespace CostTests {
     public class SettingsFormTests {
         [Fact]
         public void SetForm_SavesWhatWasTyped_AndCancelStoresNothing() {
-            using (TestDb db = new TestDb())
-            using (Form owner = new Form()) {
-                owner.Show();
-                using (F_set form = new F_set("2026年12月", owner)) {
-                    form.Show();
-                    Ui.Field<TextBox>(form, "r_Login_ID1TextBox").Text = "rakuten-id";
-                    Ui.Field<TextBox>(form, "yah_IDPassTextBox").Text = "ヤフー pass";
-                    Ui.Field<RadioButton>(form, "rBtn_select").Checked = true;
-                    Ui.Click(form, "btnSave");
-                    Assert.Equal(DialogResult.OK, form.DialogResult);
-                }
+            using (TestDb db = new TestDb()) {
+                db.AddMonth(Yymm(0), 1, 100, 10);
+                List<string> seen = new List<string>();
+                F_main form = Open(seen);
+                bool cancel = false;
+                Timer set = Ui.OnEachForm("cost.F_set", f => {
+                    seen.Add(Ui.Text(f, "yah_IDPassTextBox") + "|" + Ui.Field<RadioButton>(f, "rBtn_select").Checked);
+                    Ui.Field<TextBox>(f, "r_Login_ID1TextBox").Text = cancel ? "changed" : "rakuten-id";
+                    Ui.Field<TextBox>(f, "yah_IDPassTextBox").Text = "ヤフー pass";
+                    Ui.Field<RadioButton>(f, cancel ? "rBtn_S" : "rBtn_select").Checked = true;
+                    Ui.Click(f, cancel ? "btnCancel" : "btnSave");
+                });
+                Ui.Menu(form, "SettingToolStripMenuItem");
                 cost.Properties.Settings.Default.Reload();
                 Assert.Equal("3", cost.Properties.Settings.Default.Y_ads_select);
                 Assert.Equal("rakuten-id", new CommonSetting().R_login_id);
 
-                using (F_set form = new F_set("2026年12月", owner)) {
-                    form.Show();
-                    Assert.Equal("ヤフー pass", Ui.Field<TextBox>(form, "yah_IDPassTextBox").Text);
-                    Assert.True(Ui.Field<RadioButton>(form, "rBtn_select").Checked);
-                    Ui.Field<TextBox>(form, "r_Login_ID1TextBox").Text = "changed";
-                    Ui.Field<RadioButton>(form, "rBtn_S").Checked = true;
-                    Ui.Click(form, "btnCancel");
-                }
+                cancel = true;
+                Ui.Menu(form, "SettingToolStripMenuItem");
+                set.Stop();
+                form.Close();
+                Assert.Equal(new[] { "|False", "ヤフー pass|True" }, seen.ToArray());
                 cost.Properties.Settings.Default.Reload();
                 Assert.Equal("3", cost.Properties.Settings.Default.Y_ads_select);
                 Assert.Equal("rakuten-id", new CommonSetting().R_login_id);
