@@ -153,10 +153,5 @@ namespace CostTests {
         public static void Click(object form, string button) {
             Field<Button>(form, button).PerformClick();
         }
-
-        /// <summary>Runs a private method of the program's object, as its own event handler would.</summary>
-        public static object Call(object o, string name, params object[] args) {
-            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
-        }
     }
 }
