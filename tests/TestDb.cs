@@ -120,8 +120,14 @@ namespace CostTests {
             return t;
         }
 
-        /// <summary>Answers every file dialog with the path given (null: cancels it).</summary>
+        /// <summary>Answers every file dialog with the path given (null: cancels it). Mono's dialog
+        /// opens in the folder it last showed (kept in ~/.mono/mwf_config), where a typed path is
+        /// not taken once that folder (an earlier run's test folder) is gone: it starts in the
+        /// current folder instead.</summary>
         public static Timer AnswerFileDialogs(Func<string> path) {
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")
+                .GetMethod("SetValue", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", Environment.CurrentDirectory });
             return OnEachForm("System.Windows.Forms.CommonDialog+DialogForm", d => {
                 string p = path();
                 if (p != null) {
