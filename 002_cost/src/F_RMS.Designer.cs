@@ -224,6 +224,7 @@ namespace cost
             this.Name = "F_RMS";
             this.Text = "楽天RMS";
             this.Load += new System.EventHandler(this.F_RMS_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.F_RMS_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.robo_DB1DataSet)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cost_WebBindingSource)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cost_HandBindingSource)).EndInit();

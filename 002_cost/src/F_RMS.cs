@@ -10,7 +10,7 @@ namespace cost
     public partial class F_RMS : Form
     {
         int DocCompCondition = 1;
-        int R_flg, condition = 0, retry = 0, timeout = 18000,total,PC_flg ,day;
+        int R_flg, condition = 1, retry = 0, timeout = 18000,total,PC_flg ,day;
         private string yymm = "",B_yymm="", L_yymm="",next_url="";
         private string[] parts;
         DataRow[] R_select_W;
@@ -46,6 +46,11 @@ namespace cost
             // state writes through R_select_W[0].
             Line_Check();
             webB1.Navigate("https://glogin.rms.rakuten.co.jp/?sp_id=1");
+        }
+        // A closed window must not reload pages on a later timeout.
+        private void F_RMS_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            timer.Stop();
         }
         #region Mark別
         private void Line_Check() {
@@ -150,8 +155,9 @@ namespace cost
 
         #region WEB定型処理
        /// <summary>
-       /// retry is never reset, so it counts timeouts over the whole run. On the third timeout, the
-       /// page handler is detached and the run stops with a warning.
+       /// The first two timeouts load the expected page again through next_Process. retry is never
+       /// reset, so it counts timeouts over the whole run. On the third timeout, the page handler
+       /// is detached and the run stops with a warning.
        /// </summary>
        private void timer_Tick(object sender, EventArgs e) {
             timer.Stop();
