@@ -79,6 +79,7 @@ namespace cost
 //=====================================================================
         private void F_Yahoo_FormClosing(object sender, FormClosingEventArgs e)
         {
+            timer.Stop();
         }
 
         /// <summary>
@@ -207,8 +208,9 @@ namespace cost
 
             Display_data();
             retry += 1;
-            // retry is never reset, so three ticks in all, not three in a row, end the run.
-            if (retry >= 3)
+            // retry is never reset, so three ticks in all without data, not three in a row, end
+            // the run.
+            if (retry >= 3 && condition != 1)
             {
                 webB1.DocumentCompleted -= new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.webB1_DocumentCompleted);
                 MessageBox.Show("タイムアウト：回線が込みあっております。\n　ウインドウを閉じ、もう一度やり直してください", "警告");
@@ -328,7 +330,8 @@ namespace cost
 //------- 完　了
                     case 11:
                         // Steps 11/12 read billing for the chosen month and then, for flags 1 and
-                        // 3, for the previous month after Change_mm submits the month select.
+                        // 3, for the previous month after Change_mm submits the month select; when
+                        // the statement offers no previous month, that month is skipped.
                         // Steps 21/22 do the same for receipts. A page with no amount cells leaves
                         // that month's values as they were.
                         label1.Text = "処理中(請求書)";
@@ -336,9 +339,8 @@ namespace cost
                         {
                             srt_seikyu(yymm);
                         }
-                        if (Y_flg == 1 || Y_flg == 3)
+                        if ((Y_flg == 1 || Y_flg == 3) && Change_mm())
                         {
-                            Change_mm();
                             Y_DocCompCondition = 12;
                         }
                         else
@@ -361,9 +363,8 @@ namespace cost
                         {
                             srt_uketori(yymm);
                         }
-                        if (Y_flg == 1 || Y_flg == 3)
+                        if ((Y_flg == 1 || Y_flg == 3) && Change_mm())
                         {
-                            Change_mm();
                             Y_DocCompCondition = 22;
                         }
                         else
@@ -591,10 +592,10 @@ namespace cost
         }
 
         /// <summary>
-        /// Changes the month on the statement only if an option for B_int exists. If none exists,
-        /// nothing is submitted and no page load follows for this step.
+        /// Changes the month on the statement only if an option for B_int exists, and says whether
+        /// it did. If none exists, nothing is submitted and no page load follows for this step.
         /// </summary>
-        private void Change_mm()
+        private bool Change_mm()
         {
             HtmlElementCollection hec1 = webB1.Document.GetElementsByTagName("select");
             foreach (HtmlElement element in hec1)
@@ -607,12 +608,13 @@ namespace cost
                         {
                             webB1.Document.GetElementById("f").GetElementsByTagName("input").GetElementsByName("targetYm")[0].SetAttribute("value", B_int.ToString());
                             webB1.Document.GetElementById("f").InvokeMember("submit");
-                            break;
+                            return true;
                         }
                     }
                     break;
                 }
             }
+            return false;
         }
 
         private void ATagClick(Uri url)
@@ -780,17 +782,17 @@ namespace cost
         }
 
         /// <summary>
-        /// Sets condition to 1 once the data table's body has more than one row and the third row
-        /// has more than one cell.
+        /// Sets condition to 1 once the data table has its body, the body has a third row and that
+        /// row has more than one cell.
         /// </summary>
         private void Display_data()
         {
             foreach (HtmlElement table in webB1.Document.GetElementsByTagName("table"))
             {
-                if (table.GetAttribute("id") == "datatable")
+                if (table.GetAttribute("id") == "datatable" && table.Children.Count > 1)
                 {
                     HtmlElement tr = table.Children[1];
-                    if (tr.Children.Count > 1)
+                    if (tr.Children.Count > 2)
                     {
                         if (tr.Children[2].Children.Count > 1)
                         {
