@@ -14,8 +14,13 @@ namespace cost {
         //--- 定義 ここから ---
         public F_main() {
             InitializeComponent();
-            // Carries user settings over from an earlier install of the application.
-            Properties.Settings.Default.Upgrade();
+            // Carries user settings over from an earlier install of the application, on the first
+            // start only, so that later changes are not overwritten by the old values.
+            if (Properties.Settings.Default.UpgradeRequired) {
+                Properties.Settings.Default.Upgrade();
+                Properties.Settings.Default.UpgradeRequired = false;
+                Properties.Settings.Default.Save();
+            }
             //データーベースから読み込み
             cost_WebTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Web);
             cost_HandTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Hand);

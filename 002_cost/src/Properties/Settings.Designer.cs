@@ -31,5 +31,17 @@ namespace cost.Properties {
                 this["Y_ads_select"] = value;
             }
         }
+
+        // True until F_main has carried the settings of an earlier install over, once.
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("True")]
+        public bool UpgradeRequired {
+            get {
+                return ((bool)(this["UpgradeRequired"]));
+            }
+            set {
+                this["UpgradeRequired"] = value;
+            }
+        }
     }
 }
