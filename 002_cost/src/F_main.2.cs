@@ -683,9 +683,9 @@ namespace cost
             if (dt.Rows.Count == 0)
                 return;
             // The highest existing ID among Cost_Hand rows with 分類 part[1] becomes the base for
-            // new rows. This throws if no such row exists yet.
+            // new rows. With no such row yet the base is 0, as in New_Line.
             dar = lorbetor_DB1DataSet.Cost_Hand.Select("分類 = '" + cst_1.part[1] + "'", "ID desc");
-            ID = int.Parse(dar[0]["ID"].ToString());
+            ID = dar.Length == 0 ? 0 : int.Parse(dar[0]["ID"].ToString());
 
             //yymmを作る
             yymm = YYMM_Change(dt.Rows[0]["F1"].ToString());
