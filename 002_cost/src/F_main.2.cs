@@ -401,7 +401,7 @@ namespace cost
                     tmp = int.Parse(R20.Text.Replace(",", ""));
                     if (tmp > 0)
                     {
-                        R_hit.Text = (R_total * 100 / tmp).ToString() + "%";
+                        R_hit.Text = (R_total * 100L / tmp).ToString() + "%";
                         //一日ごとの予想売上金額
                         if (R20_day.Enabled)
                         {
@@ -414,7 +414,7 @@ namespace cost
                             R20_day.Text = avg_day.ToString("#,0");
                             // If the prorated target rounds down to 0 (a small target early in the
                             // month), this division throws.
-                            R_avg_hit.Text = (R_total * 100 / avg_day).ToString() + "%";
+                            R_avg_hit.Text = (R_total * 100L / avg_day).ToString() + "%";
                         }
                         else
                         {
@@ -429,7 +429,7 @@ namespace cost
                         R_avg_hit.Text = "0%";
                     }
                     //返品率
-                    R3_rate.Text = (int.Parse(R3.Text.Replace(",", "")) * 100 / R_total).ToString() + "%";
+                    R3_rate.Text = (int.Parse(R3.Text.Replace(",", "")) * 100L / R_total).ToString() + "%";
                     //一日の売上高
                     R2_day.Text = (R_total / days).ToString("#,0");
                     //購入率
@@ -453,9 +453,9 @@ namespace cost
                         R_man.Text = "0";
                     }
                     //広告費率
-                    R_ads_rate.Text = (int.Parse(R_ads.Text.Replace(",", "")) * 100 / R_total).ToString() + "%";
+                    R_ads_rate.Text = (int.Parse(R_ads.Text.Replace(",", "")) * 100L / R_total).ToString() + "%";
                     //送料率
-                    R4_rate.Text = (int.Parse(R_label4.Text.Replace(",", "")) * 100 / R_total).ToString() + "%";
+                    R4_rate.Text = (int.Parse(R_label4.Text.Replace(",", "")) * 100L / R_total).ToString() + "%";
                 }
 
                 //楽天ここまで
@@ -481,14 +481,14 @@ namespace cost
                     tmp = int.Parse(Y20.Text.Replace(",", ""));
                     if (tmp > 0)
                     {
-                        Y_hit.Text = (Y_total * 100 / tmp).ToString() + "%";
+                        Y_hit.Text = (Y_total * 100L / tmp).ToString() + "%";
                         //一日ごとの予想売上金額
                         if (Y20_day.Enabled)
                         {
                             int avg_day;
                             avg_day = tmp * days / DateTime.DaysInMonth(int.Parse(parts[0]), int.Parse(parts[1]));
                             Y20_day.Text = avg_day.ToString("#,0");
-                            Y_avg_hit.Text = (Y_total * 100 / avg_day).ToString() + "%";
+                            Y_avg_hit.Text = (Y_total * 100L / avg_day).ToString() + "%";
                         }
                         else
                         {
@@ -523,9 +523,9 @@ namespace cost
                         Y_man.Text = "0";
                     }
                     //広告費率
-                    Y_ads_rate.Text = (int.Parse(Y_ads.Text.Replace(",", "")) * 100 / Y_total).ToString() + "%";
+                    Y_ads_rate.Text = (int.Parse(Y_ads.Text.Replace(",", "")) * 100L / Y_total).ToString() + "%";
                     //送料率
-                    Y4_rate.Text = (int.Parse(Y_label4.Text.Replace(",", "")) * 100 / Y_total).ToString() + "%";
+                    Y4_rate.Text = (int.Parse(Y_label4.Text.Replace(",", "")) * 100L / Y_total).ToString() + "%";
                 }
 
 
@@ -553,14 +553,14 @@ namespace cost
                     tmp = int.Parse(sum_20.Text.Replace(",", ""));
                     if (tmp > 0)
                     {
-                        sum_hit.Text = ((R_total + Y_total) * 100 / tmp).ToString() + "%";
+                        sum_hit.Text = ((R_total + Y_total) * 100L / tmp).ToString() + "%";
                         //一日ごとの予想売上金額
                         if (sum20_day.Enabled)
                         {
                             int avg_day;
                             avg_day = tmp * days / DateTime.DaysInMonth(int.Parse(parts[0]), int.Parse(parts[1]));
                             sum20_day.Text = avg_day.ToString("#,0");
-                            sum_avg_hit.Text = ((R_total + Y_total) * 100 / avg_day).ToString() + "%";
+                            sum_avg_hit.Text = ((R_total + Y_total) * 100L / avg_day).ToString() + "%";
                         }
                         else
                         {
@@ -601,9 +601,9 @@ namespace cost
                     // not averaged from each marketplace's rate. With cnt > 0, sum_uriage can
                     // still be 0 if one marketplace's net sales cancel the other's, and then this
                     // division throws.
-                    sum_rate.Text = (int.Parse(sum_ads.Text.Replace(",", "")) * 100 / int.Parse(sum_uriage.Text.Replace(",", ""))).ToString() + "%";
+                    sum_rate.Text = (int.Parse(sum_ads.Text.Replace(",", "")) * 100L / int.Parse(sum_uriage.Text.Replace(",", ""))).ToString() + "%";
                     Rr = int.Parse(R_label4.Text.Replace(",", "")) + int.Parse(Y_label4.Text.Replace(",", ""));
-                    sum_4rate.Text = (Rr * 100 / int.Parse(sum_uriage.Text.Replace(",", ""))).ToString() + "%";
+                    sum_4rate.Text = (Rr * 100L / int.Parse(sum_uriage.Text.Replace(",", ""))).ToString() + "%";
                 }
 
             }
