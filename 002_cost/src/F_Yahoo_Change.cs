@@ -169,6 +169,7 @@ namespace cost {
                             break;
                     }
                 }
+                frmMSG.Dispose();
 
             }
         }
