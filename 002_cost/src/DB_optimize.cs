@@ -59,12 +59,11 @@ namespace cost
             {
                 StreamWriter sw = new StreamWriter(CHECKFILE, false);
                 sw.Close();
+                fi.Attributes |= FileAttributes.Hidden;
             }
             catch
             {
             }
-
-            fi.Attributes |= FileAttributes.Hidden;
         }
 
         private void FileDelete()
