@@ -172,8 +172,14 @@ namespace CommonSettings
 
             if (File.Exists(filepath + filename))
             {
-               
-                set = (Settings)LoadFromBinaryFile(filepath + filename);
+                try
+                {
+                    set = (Settings)LoadFromBinaryFile(filepath + filename);
+                }
+                catch (SerializationException)
+                {
+                    // A damaged file leaves the empty settings; the next Save writes a new one.
+                }
               }
 
             r_login_id = set.r_login_id;
@@ -207,8 +213,15 @@ namespace CommonSettings
             FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
             BinaryFormatter bf = new BinaryFormatter();
             bf.Binder = new SettingsBinder();
-            object obj = bf.Deserialize(fs);
-            fs.Close();
+            object obj;
+            try
+            {
+                obj = bf.Deserialize(fs);
+            }
+            finally
+            {
+                fs.Close();
+            }
             return obj;
         }
 
@@ -216,8 +229,14 @@ namespace CommonSettings
         {
             FileStream fs = new FileStream(path, FileMode.Create, FileAccess.Write);
             BinaryFormatter bf = new BinaryFormatter();
-            bf.Serialize(fs, obj);
-            fs.Close();
+            try
+            {
+                bf.Serialize(fs, obj);
+            }
+            finally
+            {
+                fs.Close();
+            }
         }
 
         /// <summary>
