@@ -683,7 +683,7 @@ namespace cost
             if (dt.Rows.Count == 0)
                 return;
             // The highest existing ID among Cost_Hand rows with 分類 part[1] becomes the base for
-            // new rows. With no such row yet the base is 0, as in New_Line.
+            // new rows. With no such row yet the base is 0, so the new pair gets IDs 1 and 2.
             dar = lorbetor_DB1DataSet.Cost_Hand.Select("分類 = '" + cst_1.part[1] + "'", "ID desc");
             ID = dar.Length == 0 ? 0 : int.Parse(dar[0]["ID"].ToString());
 
