@@ -70,7 +70,7 @@ namespace CostTests {
                 Assert.Equal(Sum(db, "[広告費_固定]+[広告費_CPC]", m1, "1") * 100 / rNet + "%", Ui.Text(form, "R_ads_rate"));
                 Assert.Equal(DateTime.DaysInMonth(m1 / 100, m1 % 100) + "日計算", Ui.Text(form, "label_day"));
 
-                Ui.Field<Robo_DB1DataSet>(form, "lorbetor_DB1DataSet").Cost_Hand.Select("ID = 1")[0]["memo"] = "閉じる時に保存";
+                Ui.Field<Robo_DB1DataSet>(form, "robo_DB1DataSet").Cost_Hand.Select("ID = 1")[0]["memo"] = "閉じる時に保存";
                 form.Close();
                 Assert.Equal("閉じる時に保存", db.Scalar("SELECT memo FROM Cost_Hand WHERE ID = 1"));
                 Assert.Empty(shown);

@@ -22,10 +22,10 @@ namespace cost
                 // Each month is stored as one Cost_Web row and one Cost_Hand row per marketplace,
                 // selected by 分類. Marketplace R uses part[0] and Y uses part[1], and the figure
                 // shown is the sum of the Web and Hand rows.
-                dar = lorbetor_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[0].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
-                dar2 = lorbetor_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[0].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
-                dar3 = lorbetor_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[0].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
-                dar4 = lorbetor_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[0].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                dar = robo_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[0].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                dar2 = robo_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[0].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                dar3 = robo_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[0].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                dar4 = robo_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[0].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
 
                 //売上
                 if (dar.Length != 0)
@@ -89,10 +89,10 @@ namespace cost
 
                 // Point_付与額 and 3_Pay are charged three months after the sale, so they are taken
                 // from yymm[2] rather than the previous month.
-                dar = lorbetor_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[2].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
-                dar2 = lorbetor_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[2].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
-                dar3 = lorbetor_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[2].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
-                dar4 = lorbetor_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[2].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                dar = robo_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[2].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                dar2 = robo_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[2].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                dar3 = robo_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[2].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                dar4 = robo_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[2].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
 
                 //Point_付与額
                 if (dar.Length != 0)
@@ -124,10 +124,10 @@ namespace cost
                 Y_total -= Y;
 
                 //先月売上分の費用
-                dar = lorbetor_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[1].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
-                dar2 = lorbetor_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[1].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
-                dar3 = lorbetor_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[1].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
-                dar4 = lorbetor_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[1].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                dar = robo_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[1].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                dar2 = robo_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[1].ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                dar3 = robo_DB1DataSet.Cost_Web.Select("int_yymm='" + yymm[1].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                dar4 = robo_DB1DataSet.Cost_Hand.Select("int_yymm='" + yymm[1].ToString() + "' AND 分類='" + cst_1.part[1] + "'");
 
 
                 //広告費_固定
@@ -321,10 +321,10 @@ namespace cost
 
 
                 DataRow[] dar, dar2, dar3, dar4;
-                dar = lorbetor_DB1DataSet.Cost_Web.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[0] + "'");
-                dar2 = lorbetor_DB1DataSet.Cost_Hand.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[0] + "'");
-                dar3 = lorbetor_DB1DataSet.Cost_Web.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[1] + "'");
-                dar4 = lorbetor_DB1DataSet.Cost_Hand.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                dar = robo_DB1DataSet.Cost_Web.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                dar2 = robo_DB1DataSet.Cost_Hand.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                dar3 = robo_DB1DataSet.Cost_Web.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                dar4 = robo_DB1DataSet.Cost_Hand.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[1] + "'");
 
                 //売上
                 R = int.Parse(R_label2.Text.Replace(",", ""));
@@ -684,13 +684,13 @@ namespace cost
                 return;
             // The highest existing ID among Cost_Hand rows with 分類 part[1] becomes the base for
             // new rows. With no such row yet the base is 0, so the new pair gets IDs 1 and 2.
-            dar = lorbetor_DB1DataSet.Cost_Hand.Select("分類 = '" + cst_1.part[1] + "'", "ID desc");
+            dar = robo_DB1DataSet.Cost_Hand.Select("分類 = '" + cst_1.part[1] + "'", "ID desc");
             ID = dar.Length == 0 ? 0 : int.Parse(dar[0]["ID"].ToString());
 
             //yymmを作る
             yymm = YYMM_Change(dt.Rows[0]["F1"].ToString());
 
-            dar = lorbetor_DB1DataSet.Cost_Hand.Select("int_yymm =" + "'" + yymm + "'", "分類");
+            dar = robo_DB1DataSet.Cost_Hand.Select("int_yymm =" + "'" + yymm + "'", "分類");
             // If the month has no rows, a pair is created under the next ID and then selected
             // again, so that dar holds both rows, ordered by 分類.
             if (dar.Length == 0)
@@ -698,7 +698,7 @@ namespace cost
                 ID++;
                 add_Cost_Web(ID, yymm);
                 add_Cost_Hand(ID, yymm);
-                dar = lorbetor_DB1DataSet.Cost_Hand.Select("int_yymm =" + "'" + yymm + "'", "分類");
+                dar = robo_DB1DataSet.Cost_Hand.Select("int_yymm =" + "'" + yymm + "'", "分類");
             }
             for (int i = 0; i < 2; i++)
             {
@@ -743,8 +743,8 @@ namespace cost
 
         private void Save_DB()
         {
-            cost_WebTableAdapter.Update(lorbetor_DB1DataSet.Cost_Web);
-            cost_HandTableAdapter.Update(lorbetor_DB1DataSet.Cost_Hand);
+            cost_WebTableAdapter.Update(robo_DB1DataSet.Cost_Web);
+            cost_HandTableAdapter.Update(robo_DB1DataSet.Cost_Hand);
         }
 
         /// <summary>

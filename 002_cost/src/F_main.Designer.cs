@@ -211,7 +211,7 @@ namespace cost
             this.R_avg_hit = new System.Windows.Forms.Label();
             this.Y_avg_hit = new System.Windows.Forms.Label();
             this.sum_avg_hit = new System.Windows.Forms.Label();
-            this.lorbetor_DB1DataSet = new cost.Robo_DB1DataSet();
+            this.robo_DB1DataSet = new cost.Robo_DB1DataSet();
             this.cost_WebTableAdapter = new cost.Robo_DB1DataSetTableAdapters.Cost_WebTableAdapter();
             this.cost_HandTableAdapter = new cost.Robo_DB1DataSetTableAdapters.Cost_HandTableAdapter();
             this.tableAdapterManager = new cost.Robo_DB1DataSetTableAdapters.TableAdapterManager();
@@ -223,7 +223,7 @@ namespace cost
             this.tableLayoutPanel3.SuspendLayout();
             this.tableLayoutPanel4.SuspendLayout();
             this.tableLayoutPanel5.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.lorbetor_DB1DataSet)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.robo_DB1DataSet)).BeginInit();
             this.SuspendLayout();
             // 
             // menuStrip1
@@ -417,10 +417,10 @@ namespace cost
             this.Row(this.tableLayoutPanel5, 2, null, this.R_avg_hit, this.Y_avg_hit, this.sum_avg_hit);
             this.Cell(this.tableLayoutPanel5, this.label69, "日割到達率", 0, 2, System.Drawing.ContentAlignment.MiddleLeft);
             // 
-            // lorbetor_DB1DataSet
+            // robo_DB1DataSet
             // 
-            this.lorbetor_DB1DataSet.DataSetName = "Robo_DB1DataSet";
-            this.lorbetor_DB1DataSet.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
+            this.robo_DB1DataSet.DataSetName = "Robo_DB1DataSet";
+            this.robo_DB1DataSet.SchemaSerializationMode = System.Data.SchemaSerializationMode.IncludeSchema;
             // 
             // cost_WebTableAdapter
             // 
@@ -474,7 +474,7 @@ namespace cost
             this.tableLayoutPanel3.ResumeLayout(false);
             this.tableLayoutPanel4.ResumeLayout(false);
             this.tableLayoutPanel5.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.lorbetor_DB1DataSet)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.robo_DB1DataSet)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -721,7 +721,7 @@ namespace cost
         private System.Windows.Forms.Label R_avg_hit;
         private System.Windows.Forms.Label Y_avg_hit;
         private System.Windows.Forms.Label sum_avg_hit;
-        private cost.Robo_DB1DataSet lorbetor_DB1DataSet;
+        private cost.Robo_DB1DataSet robo_DB1DataSet;
         private cost.Robo_DB1DataSetTableAdapters.Cost_WebTableAdapter cost_WebTableAdapter;
         private cost.Robo_DB1DataSetTableAdapters.Cost_HandTableAdapter cost_HandTableAdapter;
         private cost.Robo_DB1DataSetTableAdapters.TableAdapterManager tableAdapterManager;

@@ -22,8 +22,8 @@ namespace cost {
                 Properties.Settings.Default.Save();
             }
             //データーベースから読み込み
-            cost_WebTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Web);
-            cost_HandTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Hand);
+            cost_WebTableAdapter.Fill(this.robo_DB1DataSet.Cost_Web);
+            cost_HandTableAdapter.Fill(this.robo_DB1DataSet.Cost_Hand);
         }
         //--- 定義 ここまで ---
 
@@ -38,7 +38,7 @@ namespace cost {
 
             //2年以前の情報確認
             string oldYear = (Nyymm.Year - 2).ToString();
-            DataRow[] oldRow = lorbetor_DB1DataSet.Cost_Hand.Select("分類 = '" + cst_1.part[0] + "'", "int_yymm");
+            DataRow[] oldRow = robo_DB1DataSet.Cost_Hand.Select("分類 = '" + cst_1.part[0] + "'", "int_yymm");
             for (int i = 0; i < oldRow.Length; i++) {
                 if (oldRow[i]["月"].ToString().IndexOf(oldYear) >= 0) {
                     MessageBox.Show(
@@ -50,7 +50,7 @@ namespace cost {
             }
 
             //当月情報確認
-            DataRow[] searchRow = lorbetor_DB1DataSet.Cost_Web.Select("月='"+ yymm +"'");
+            DataRow[] searchRow = robo_DB1DataSet.Cost_Web.Select("月='"+ yymm +"'");
             //データ確認
             if (searchRow.Length == 0) {
                 New_Line();
@@ -65,7 +65,7 @@ namespace cost {
         //閉じる
         private void F_main_FormClosing(object sender, FormClosingEventArgs e) {
             // Writes all pending DataSet changes when the form closes.
-            tableAdapterManager.UpdateAll(lorbetor_DB1DataSet);
+            tableAdapterManager.UpdateAll(robo_DB1DataSet);
         }
         //入力欄設定処理
         private void SettingToolStripMenuItem_Click(object sender, EventArgs e) {
@@ -81,8 +81,8 @@ namespace cost {
             if (setForm.ShowDialog() == DialogResult.OK) {
                 // Reloads from the database after the dialog saved its changes, then repairs any
                 // mismatch and rebuilds the month list on the current period.
-                cost_WebTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Web);
-                cost_HandTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Hand);
+                cost_WebTableAdapter.Fill(this.robo_DB1DataSet.Cost_Web);
+                cost_HandTableAdapter.Fill(this.robo_DB1DataSet.Cost_Hand);
                 ErrorTB_Check();
                 Period_set(yymm);
             }
@@ -93,8 +93,8 @@ namespace cost {
             F_WebGet getForm = new F_WebGet(yymm, this);
             this.Hide();
             if (getForm.ShowDialog() == DialogResult.OK) {
-                cost_WebTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Web);
-                cost_HandTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Hand);
+                cost_WebTableAdapter.Fill(this.robo_DB1DataSet.Cost_Web);
+                cost_HandTableAdapter.Fill(this.robo_DB1DataSet.Cost_Hand);
                 ErrorTB_Check();
                 Period_set(yymm);
             }
@@ -114,10 +114,10 @@ namespace cost {
             if (deleteForm.ShowDialog() == DialogResult.OK) {
                 // Both tables are reloaded before the check, so any rows that the deletion form
                 // removed are not counted.
-                cost_WebTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Web);
-                cost_HandTableAdapter.Fill(this.lorbetor_DB1DataSet.Cost_Hand);
+                cost_WebTableAdapter.Fill(this.robo_DB1DataSet.Cost_Web);
+                cost_HandTableAdapter.Fill(this.robo_DB1DataSet.Cost_Hand);
                 //当月情報確認
-                DataRow[] searchRow = lorbetor_DB1DataSet.Cost_Hand.Select("月='" + yymm + "' AND 分類 = '" + cst_1.part[0] + "'");
+                DataRow[] searchRow = robo_DB1DataSet.Cost_Hand.Select("月='" + yymm + "' AND 分類 = '" + cst_1.part[0] + "'");
                 //データ確認
                 if (searchRow.Length == 0) {
                     New_Line();
@@ -150,15 +150,15 @@ namespace cost {
         private void ErrorTB_Check() {
             int setID;
             int setPeriod;
-            int ct_web = lorbetor_DB1DataSet.Cost_Web.Rows.Count;
-            int ct_hand = lorbetor_DB1DataSet.Cost_Hand.Rows.Count;
+            int ct_web = robo_DB1DataSet.Cost_Web.Rows.Count;
+            int ct_hand = robo_DB1DataSet.Cost_Hand.Rows.Count;
                 
             try {
                 //レコード数が異なれば
                 if (ct_web != ct_hand) {
                     //遅IDの調査
-                    DataRow[] orderW = lorbetor_DB1DataSet.Cost_Web.Select("分類 = '" + cst_1.part[0] + "'", "ID");
-                    DataRow[] orderH = lorbetor_DB1DataSet.Cost_Hand.Select("分類 = '" + cst_1.part[0] + "'", "ID");
+                    DataRow[] orderW = robo_DB1DataSet.Cost_Web.Select("分類 = '" + cst_1.part[0] + "'", "ID");
+                    DataRow[] orderH = robo_DB1DataSet.Cost_Hand.Select("分類 = '" + cst_1.part[0] + "'", "ID");
                     List<string> list = new List<string>();
                     List<string> listP = new List<string>();
                     //w_Saveが多い場合
@@ -166,7 +166,7 @@ namespace cost {
                         for (int i = 0; i < orderW.Length; i++) {
                             // A part[0] row found in Cost_Web but not in Cost_Hand; its month is
                             // kept so that YYMM_Change can refill parts for the rebuilt pair.
-                            DataRow[] searchRow = lorbetor_DB1DataSet.Cost_Hand.Select("ID= '" + orderW[i]["ID"] + "'");
+                            DataRow[] searchRow = robo_DB1DataSet.Cost_Hand.Select("ID= '" + orderW[i]["ID"] + "'");
                             if (searchRow.Length == 0) {
                                 list.Add(orderW[i]["ID"].ToString());
                                 listP.Add(orderW[i]["月"].ToString());
@@ -180,12 +180,12 @@ namespace cost {
                             add_Cost_Hand(setID, setPeriod);
                         }
                         // Only the table that received rows is written back here.
-                        cost_HandTableAdapter.Update(lorbetor_DB1DataSet.Cost_Hand);
+                        cost_HandTableAdapter.Update(robo_DB1DataSet.Cost_Hand);
                     }
                     //MoneySaveが多い場合
                     else {
                         for (int i = 0; i < orderH.Length; i++) {
-                            DataRow[] searchRow = lorbetor_DB1DataSet.Cost_Web.Select("ID= '" + orderH[i]["ID"] + "'");
+                            DataRow[] searchRow = robo_DB1DataSet.Cost_Web.Select("ID= '" + orderH[i]["ID"] + "'");
                             if (searchRow.Length == 0) {
                                 list.Add(orderH[i]["ID"].ToString());
                                 listP.Add(orderH[i]["月"].ToString());
@@ -196,7 +196,7 @@ namespace cost {
                             setPeriod = YYMM_Change(listP[i]);
                             add_Cost_Web(setID, setPeriod);
                         }
-                        cost_WebTableAdapter.Update(lorbetor_DB1DataSet.Cost_Web);
+                        cost_WebTableAdapter.Update(robo_DB1DataSet.Cost_Web);
                     }
                 }
             }
@@ -218,8 +218,8 @@ namespace cost {
                 int setPeriod;
                 DataRow[] orderW;
                 //---- データ作成処理 ----
-                int ct_web = lorbetor_DB1DataSet.Cost_Web.Rows.Count;
-                orderW = lorbetor_DB1DataSet.Cost_Web.Select("", "ID");
+                int ct_web = robo_DB1DataSet.Cost_Web.Rows.Count;
+                orderW = robo_DB1DataSet.Cost_Web.Select("", "ID");
                 if (ct_web == 0) {
                     setID = 0;
                 } else {
@@ -231,7 +231,7 @@ namespace cost {
                 add_Cost_Web(setID, setPeriod);
                 add_Cost_Hand(setID, setPeriod);
                 // The new rows are saved at once, so a later Fill does not drop them.
-                tableAdapterManager.UpdateAll(lorbetor_DB1DataSet);
+                tableAdapterManager.UpdateAll(robo_DB1DataSet);
             }
             catch (Exception eline) {
                 MessageBox.Show(
@@ -260,7 +260,7 @@ namespace cost {
         private void add_Cost_Web(int IDset, int strPeriod) {
             //テーブル
             for (int i = 0; i < 2; i++){
-                DataRow r = lorbetor_DB1DataSet.Cost_Web.NewRow();
+                DataRow r = robo_DB1DataSet.Cost_Web.NewRow();
                 r["ID"] = IDset;
                 r["月"] = parts[0] + "年" + parts[1] + "月";
                 r["int_yymm"] = strPeriod;
@@ -268,7 +268,7 @@ namespace cost {
                     r[k] = 0;
                 }
                 r["分類"] = cst_1.part[i];
-                lorbetor_DB1DataSet.Cost_Web.Rows.Add(r);
+                robo_DB1DataSet.Cost_Web.Rows.Add(r);
                 IDset++;
             }
         }
@@ -277,7 +277,7 @@ namespace cost {
         private void add_Cost_Hand(int IDset, int strPeriod) {
             //テーブル
             for (int i = 0; i < 2; i++){
-                DataRow r = lorbetor_DB1DataSet.Cost_Hand.NewRow();
+                DataRow r = robo_DB1DataSet.Cost_Hand.NewRow();
                 r["ID"] = IDset;
                 r["月"] = parts[0] + "年" + parts[1] + "月";
                 r["int_yymm"] = strPeriod;
@@ -285,7 +285,7 @@ namespace cost {
                     r[k] = 0;
                 }
                 r["分類"] = cst_1.part[i];
-                lorbetor_DB1DataSet.Cost_Hand.Rows.Add(r);
+                robo_DB1DataSet.Cost_Hand.Rows.Add(r);
                 IDset++;
         }
         }
@@ -294,49 +294,49 @@ namespace cost {
         //レコード追加
         public void add_Ads(int IDset, int i) {
             //テーブル
-            DataRow r = lorbetor_DB1DataSet.w_Ads.NewRow();
+            DataRow r = robo_DB1DataSet.w_Ads.NewRow();
             r["ID"] = IDset;
             for (int k = 1; k <= 4; k++) {
                 r[k] = 0;
             }
             r["分類"] = cst_1.part[i];
-            lorbetor_DB1DataSet.w_Ads.Rows.Add(r);
+            robo_DB1DataSet.w_Ads.Rows.Add(r);
         }
 
         //レコード追加
         public void add_AdsSearch(int IDset, int i) {
             //テーブル
-            DataRow r = lorbetor_DB1DataSet.w_Ads_Search.NewRow();
+            DataRow r = robo_DB1DataSet.w_Ads_Search.NewRow();
             r["ID"] = IDset;
             for (int k = 1; k <= 4; k++) {
                 r[k] = 0;
             }
             r["分類"] = cst_1.part[i];
-            lorbetor_DB1DataSet.w_Ads_Search.Rows.Add(r);
+            robo_DB1DataSet.w_Ads_Search.Rows.Add(r);
         }
 
         //レコード追加
         public void add_Coupon(int IDset, int i) {
             //テーブル
-            DataRow r = lorbetor_DB1DataSet.w_Coupon.NewRow();
+            DataRow r = robo_DB1DataSet.w_Coupon.NewRow();
             r["ID"] = IDset;
             for (int k = 1; k <= 4; k++) {
                 r[k] = 0;
             }
             r["分類"] = cst_1.part[i];
-            lorbetor_DB1DataSet.w_Coupon.Rows.Add(r);
+            robo_DB1DataSet.w_Coupon.Rows.Add(r);
         }
 
         //レコード追加
         public void add_Point(int IDset, int i) {
             //テーブル
-            DataRow r = lorbetor_DB1DataSet.w_Point.NewRow();
+            DataRow r = robo_DB1DataSet.w_Point.NewRow();
             // Unlike the other add helpers, this one clears its columns by name.
             r["ID"] = IDset;
             r["Subject"] = 0;
             r["Money"] = 0;
             r["分類"] = cst_1.part[i];
-            lorbetor_DB1DataSet.w_Point.Rows.Add(r);
+            robo_DB1DataSet.w_Point.Rows.Add(r);
         }
         //--- 新規処理 終り ---
 
@@ -344,7 +344,7 @@ namespace cost {
         //年月を設定
         private void Period_set(string ym) {
             mm_combo1.Items.Clear();
-            DataRow[] searchRow = lorbetor_DB1DataSet.Cost_Web.Select("分類 = '" + cst_1.part[0] + "'", "int_yymm");
+            DataRow[] searchRow = robo_DB1DataSet.Cost_Web.Select("分類 = '" + cst_1.part[0] + "'", "int_yymm");
             for (int i = searchRow.Length; i > 0; i--) {
                 mm_combo1.Items.Add(searchRow[i-1]["月"].ToString());
             }
@@ -378,13 +378,13 @@ namespace cost {
                 temp_R = 0;
                 temp_Y = 0;
                 DataRow[] orderW;
-                orderW = lorbetor_DB1DataSet.Cost_Web.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                orderW = robo_DB1DataSet.Cost_Web.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[0] + "'");
                 DataRow[] orderH;
-                orderH = lorbetor_DB1DataSet.Cost_Hand.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[0] + "'");
+                orderH = robo_DB1DataSet.Cost_Hand.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[0] + "'");
                 DataRow[] orderW_Y;
-                orderW_Y = lorbetor_DB1DataSet.Cost_Web.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                orderW_Y = robo_DB1DataSet.Cost_Web.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[1] + "'");
                 DataRow[] orderH_Y;
-                orderH_Y = lorbetor_DB1DataSet.Cost_Hand.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[1] + "'");
+                orderH_Y = robo_DB1DataSet.Cost_Hand.Select("月='" + mm_combo1.SelectedItem.ToString() + "' AND 分類='" + cst_1.part[1] + "'");
 
                 //受注売上
                 temp_R = int.Parse(orderW[0][2].ToString()) + int.Parse(orderH[0][2].ToString());
