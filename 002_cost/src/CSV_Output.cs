@@ -51,7 +51,7 @@ namespace cost
                     sw.WriteLine(sb.ToString());
 
                     //店舗ごとに Web + Hand
-                    for (int i = 0; i < 2; i++)
+                    for (int i = 0; i < const_1.MALL_COUNT; i++)
                     {
                         DataRow[] orderW = ds.Cost_Web.Select("月='" + month + "' AND 分類='" + cst_1.part[i] + "'");
                         DataRow[] orderH = ds.Cost_Hand.Select("月='" + month + "' AND 分類='" + cst_1.part[i] + "'");

@@ -103,7 +103,7 @@ namespace cost
             } catch (Exception Ex) { MessageBox.Show("エラーが発生しました。\n" + "\n----<詳細>----\n" + Ex.Message, "DB追加エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }//エラー処理
         }
         private void add_Cost_Web(int strPeriod, int IDset) {
-            for (int PC_flg = 0; PC_flg < 2; PC_flg++) {
+            for (int PC_flg = 0; PC_flg < const_1.MALL_COUNT; PC_flg++) {
                 DataRow R_Nrow = this.robo_DB1DataSet.Cost_Web.NewRow();
                 R_Nrow["ID"] = IDset;
                 R_Nrow["月"] = parts[0] + "年" + parts[1] + "月";
@@ -117,7 +117,7 @@ namespace cost
             }
         }
         private void add_Cost_Hand(int strPeriod, int IDset) {
-            for (int PC_flg = 0; PC_flg < 2; PC_flg++) {
+            for (int PC_flg = 0; PC_flg < const_1.MALL_COUNT; PC_flg++) {
                 DataRow R_Nrow = this.robo_DB1DataSet.Cost_Hand.NewRow();
                 R_Nrow["ID"] = IDset;
                 R_Nrow["月"] = parts[0] + "年" + parts[1] + "月";

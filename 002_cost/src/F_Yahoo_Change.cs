@@ -227,7 +227,7 @@ namespace cost {
 
         private void add_Cost_Web(int strPeriod, int Line1, int IDset) {
             //2012/03/22追加
-            for (int x = 0; x < 2; x++) {
+            for (int x = 0; x < const_1.MALL_COUNT; x++) {
                 DataRow drCom1;
                 drCom1 = robo_DB1DataSet.Cost_Web.NewRow();
                 drCom1["ID"] = IDset;
@@ -245,7 +245,7 @@ namespace cost {
 
         private void add_Cost_Hand(int strPeriod, int Line1, int IDset) {
             //2012/03/22追加
-            for (int x = 0; x < 2; x++) {
+            for (int x = 0; x < const_1.MALL_COUNT; x++) {
                 DataRow drCom1;
                 drCom1 = robo_DB1DataSet.Cost_Hand.NewRow();
                 drCom1["ID"] = IDset;

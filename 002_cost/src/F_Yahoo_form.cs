@@ -161,7 +161,7 @@ namespace cost
         /// </summary>
         private void add_Cost_Web(int strPeriod, int IDset)
         {
-            for (int intMedia = 0; intMedia < 2; intMedia++)
+            for (int intMedia = 0; intMedia < const_1.MALL_COUNT; intMedia++)
             {
                 DataRow dr_newRow = robo_DB1DataSet.Cost_Web.NewRow();
                 dr_newRow["ID"] = IDset;
@@ -181,7 +181,7 @@ namespace cost
 
         private void add_Cost_Hand(int strPeriod, int IDset)
         {
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < const_1.MALL_COUNT; i++)
             {
                 DataRow dr_newRow = robo_DB1DataSet.Cost_Hand.NewRow();
                 dr_newRow["ID"] = IDset;

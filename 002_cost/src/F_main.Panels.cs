@@ -700,7 +700,7 @@ namespace cost
                 add_Cost_Hand(ID, yymm);
                 dar = robo_DB1DataSet.Cost_Hand.Select("int_yymm =" + "'" + yymm + "'", "分類");
             }
-            for (int i = 0; i < 2; i++)
+            for (int i = 0; i < const_1.MALL_COUNT; i++)
             {
                 dar[i]["月"] = dt.Rows[0][0].ToString();
                 dar[i]["分類"] = i + 1;

@@ -259,7 +259,7 @@ namespace cost {
         //レコード追加
         private void add_Cost_Web(int IDset, int strPeriod) {
             //テーブル
-            for (int i = 0; i < 2; i++){
+            for (int i = 0; i < const_1.MALL_COUNT; i++){
                 DataRow r = robo_DB1DataSet.Cost_Web.NewRow();
                 r["ID"] = IDset;
                 r["月"] = parts[0] + "年" + parts[1] + "月";
@@ -276,7 +276,7 @@ namespace cost {
         //レコード追加
         private void add_Cost_Hand(int IDset, int strPeriod) {
             //テーブル
-            for (int i = 0; i < 2; i++){
+            for (int i = 0; i < const_1.MALL_COUNT; i++){
                 DataRow r = robo_DB1DataSet.Cost_Hand.NewRow();
                 r["ID"] = IDset;
                 r["月"] = parts[0] + "年" + parts[1] + "月";
