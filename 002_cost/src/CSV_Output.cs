@@ -46,7 +46,7 @@ namespace cost
                 {
                     //見出し: 月, 分類, 売上額 … Access
                     StringBuilder sb = new StringBuilder("月,分類");
-                    for (int k = 2; k <= 21; k++)
+                    for (int k = 2; k <= const_1.intCT; k++)
                         sb.Append("," + ds.Cost_Web.Columns[k].ColumnName);
                     sw.WriteLine(sb.ToString());
 
@@ -56,7 +56,7 @@ namespace cost
                         DataRow[] orderW = ds.Cost_Web.Select("月='" + month + "' AND 分類='" + cst_1.part[i] + "'");
                         DataRow[] orderH = ds.Cost_Hand.Select("月='" + month + "' AND 分類='" + cst_1.part[i] + "'");
                         sb = new StringBuilder(month + "," + cst_1.part[i]);
-                        for (int k = 2; k <= 21; k++)
+                        for (int k = 2; k <= const_1.intCT; k++)
                             sb.Append("," + (int.Parse(orderW[0][k].ToString()) + int.Parse(orderH[0][k].ToString())));
                         sw.WriteLine(sb.ToString());
                     }

@@ -110,7 +110,7 @@ namespace cost
                 R_Nrow["int_yymm"] = strPeriod;
                 // Columns 2 to 21 start at zero. This lets the scrapers and the coupon addition
                 // work on numbers instead of DBNull.
-                for (int j = 2; j < 22; j++) { R_Nrow[j] = 0; }
+                for (int j = 2; j <= const_1.intCT; j++) { R_Nrow[j] = 0; }
                 R_Nrow["分類"] = cst_1.part[PC_flg];
                 this.robo_DB1DataSet.Cost_Web.Rows.Add(R_Nrow);
                 IDset++;
@@ -122,7 +122,7 @@ namespace cost
                 R_Nrow["ID"] = IDset;
                 R_Nrow["月"] = parts[0] + "年" + parts[1] + "月";
                 R_Nrow["int_yymm"] = strPeriod;
-                for (int j = 2; j < 22; j++) { R_Nrow[j] = 0; }
+                for (int j = 2; j <= const_1.intCT; j++) { R_Nrow[j] = 0; }
                 R_Nrow["分類"] = cst_1.part[PC_flg];
                 this.robo_DB1DataSet.Cost_Hand.Rows.Add(R_Nrow);
                 IDset++;

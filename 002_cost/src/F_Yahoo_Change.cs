@@ -234,7 +234,7 @@ namespace cost {
                 drCom1["月"] = parts[0] + "年" + parts[1] + "月"; //2012/05/19変更
                 drCom1["int_yymm"] = strPeriod;
                 // Columns are zeroed by position, so this depends on the table's column order.
-                for (int intCOUNT = 2; intCOUNT <= 21; intCOUNT++) {
+                for (int intCOUNT = 2; intCOUNT <= const_1.intCT; intCOUNT++) {
                     drCom1[intCOUNT] = 0;
                 }
                 drCom1["分類"] = cst_1.part[x];
@@ -251,7 +251,7 @@ namespace cost {
                 drCom1["ID"] = IDset;
                 drCom1["月"] = parts[0] + "年" + parts[1] + "月"; //2012/05/19変更
                 drCom1["int_yymm"] = strPeriod;
-                for (int intCOUNT = 2; intCOUNT <= 21; intCOUNT++) {
+                for (int intCOUNT = 2; intCOUNT <= const_1.intCT; intCOUNT++) {
                     drCom1[intCOUNT] = 0;
                 }
                 drCom1["分類"] = cst_1.part[x];

@@ -169,7 +169,7 @@ namespace cost
                 dr_newRow["int_yymm"] = strPeriod;
                 // Columns 2 to 21 are set to zero so the later totals do not meet DBNull. This
                 // relies on the table's column order.
-                for (int i = 2; i <= 21; i++)
+                for (int i = 2; i <= const_1.intCT; i++)
                 {
                     dr_newRow[i] = 0;
                 }
@@ -187,7 +187,7 @@ namespace cost
                 dr_newRow["ID"] = IDset;
                 dr_newRow["月"] = (strPeriod.ToString()).Insert(4, "年") + "月";
                 dr_newRow["int_yymm"] = strPeriod;
-                for (int j = 2; j <= 21; j++)
+                for (int j = 2; j <= const_1.intCT; j++)
                 {
                     dr_newRow[j] = 0;
                 }

@@ -264,7 +264,7 @@ namespace cost {
                 r["ID"] = IDset;
                 r["月"] = parts[0] + "年" + parts[1] + "月";
                 r["int_yymm"] = strPeriod;
-                for (int k = 2; k <= 21; k++) {
+                for (int k = 2; k <= const_1.intCT; k++) {
                     r[k] = 0;
                 }
                 r["分類"] = cst_1.part[i];
@@ -281,7 +281,7 @@ namespace cost {
                 r["ID"] = IDset;
                 r["月"] = parts[0] + "年" + parts[1] + "月";
                 r["int_yymm"] = strPeriod;
-                for (int k = 2; k <= 21; k++) {
+                for (int k = 2; k <= const_1.intCT; k++) {
                     r[k] = 0;
                 }
                 r["分類"] = cst_1.part[i];
