@@ -103,7 +103,7 @@ namespace cost
             } catch (Exception Ex) { MessageBox.Show("エラーが発生しました。\n" + "\n----<詳細>----\n" + Ex.Message, "DB追加エラー", MessageBoxButtons.OK, MessageBoxIcon.Error); }//エラー処理
         }
         private void add_Cost_Web(int strPeriod, int IDset) {
-            for (int PC_flg = 0; PC_flg < const_1.MALL_COUNT; PC_flg++) {
+            for (int i = 0; i < const_1.MALL_COUNT; i++) {
                 DataRow R_Nrow = this.robo_DB1DataSet.Cost_Web.NewRow();
                 R_Nrow["ID"] = IDset;
                 R_Nrow["月"] = parts[0] + "年" + parts[1] + "月";
@@ -111,19 +111,19 @@ namespace cost
                 // Columns 2 to 21 start at zero. This lets the scrapers and the coupon addition
                 // work on numbers instead of DBNull.
                 for (int j = 2; j <= const_1.intCT; j++) { R_Nrow[j] = 0; }
-                R_Nrow["分類"] = cst_1.part[PC_flg];
+                R_Nrow["分類"] = cst_1.part[i];
                 this.robo_DB1DataSet.Cost_Web.Rows.Add(R_Nrow);
                 IDset++;
             }
         }
         private void add_Cost_Hand(int strPeriod, int IDset) {
-            for (int PC_flg = 0; PC_flg < const_1.MALL_COUNT; PC_flg++) {
+            for (int i = 0; i < const_1.MALL_COUNT; i++) {
                 DataRow R_Nrow = this.robo_DB1DataSet.Cost_Hand.NewRow();
                 R_Nrow["ID"] = IDset;
                 R_Nrow["月"] = parts[0] + "年" + parts[1] + "月";
                 R_Nrow["int_yymm"] = strPeriod;
                 for (int j = 2; j <= const_1.intCT; j++) { R_Nrow[j] = 0; }
-                R_Nrow["分類"] = cst_1.part[PC_flg];
+                R_Nrow["分類"] = cst_1.part[i];
                 this.robo_DB1DataSet.Cost_Hand.Rows.Add(R_Nrow);
                 IDset++;
             }
@@ -699,34 +699,34 @@ namespace cost
         /// <summary>
         /// Once the page for yymm has been read, this sends the flow either to a neighbouring month
         /// on the same page or on to the next page. A month is reached by clicking its link, and
-        /// the state becomes Mask+1, +2 or +3. If the link is missing, it navigates to next_url and
-        /// the state becomes Mask+10. For example, with Mask 20, R_flg 3 and a link found, the
+        /// the state becomes Mark+1, +2 or +3. If the link is missing, it navigates to next_url and
+        /// the state becomes Mark+10. For example, with Mark 20, R_flg 3 and a link found, the
         /// state is 23; with no link it is 30.
         /// </summary>
-        private void jump_mm(int Mask, string next_url) {
+        private void jump_mm(int Mark, string next_url) {
             switch (R_flg) {
                 case 0:
                     webB1.Navigate(next_url);
-                    DocCompCondition = Mask + 10;
+                    DocCompCondition = Mark + 10;
                     break;
                 case 1:
                     // If the month link is not found, the month is skipped for this page and its
                     // stored value stays as it was.
-                    if (mm_Press(B_yymm)) DocCompCondition = Mask + 1; else {
+                    if (mm_Press(B_yymm)) DocCompCondition = Mark + 1; else {
                         webB1.Navigate(next_url);
-                        DocCompCondition = Mask + 10;
+                        DocCompCondition = Mark + 10;
                     }
                     break;
                 case 2:
-                    if (mm_Press(L_yymm)) DocCompCondition = Mask + 2; else {
+                    if (mm_Press(L_yymm)) DocCompCondition = Mark + 2; else {
                         webB1.Navigate(next_url);
-                        DocCompCondition = Mask + 10;
+                        DocCompCondition = Mark + 10;
                     }
                     break;
                 case 3:
-                    if (mm_Press(B_yymm)) DocCompCondition = Mask + 3; else {
+                    if (mm_Press(B_yymm)) DocCompCondition = Mark + 3; else {
                         webB1.Navigate(next_url);
-                        DocCompCondition = Mask + 10;
+                        DocCompCondition = Mark + 10;
                     }
                     break;
             }
