@@ -594,7 +594,7 @@ namespace cost
                     case 60:  //一ヶ月分 楽天アフィリエイトから
                         timer.Start();
                         this.R_select_W = this.robo_DB1DataSet.Cost_Web.Select("月='" + yymm + "' AND 分類='" + cst_1.part[0] + "'");
-                        text_get3(yymm); ;
+                        text_get3(yymm);
                         CheckBox_Check(60);
                         // The affiliate page lists several months in one table, so neighbouring
                         // months are read from the page already loaded, without navigating.
@@ -770,11 +770,9 @@ namespace cost
                         if (tag.InnerText != null) {
                             if (tag.InnerText.Contains(test)) {
                                 HtmlElementCollection result = tag.GetElementsByTagName("td");
-                                int resultsCount;
-                                resultsCount = result.Count;
                                 // The point grant is the last cell of the whole table, not of a
                                 // particular row.
-                                string buf = result[resultsCount - 1].InnerText;  //最終行2セット目のポイント付与額取得
+                                string buf = result[result.Count - 1].InnerText;  //最終行2セット目のポイント付与額取得
                                 R_select_W[0]["Point_付与額"] = int.Parse(buf.Replace(",", ""));
                                 break;
                             }
@@ -786,22 +784,19 @@ namespace cost
                         if (tag.InnerText != null) {
                             if (tag.InnerText.Contains(test)) {
                                 HtmlElementCollection result = tag.GetElementsByTagName("tr");
-                                int resultsCount;
-                                resultsCount = result.Count;
-                                string buf = result[resultsCount - 1].InnerText;
-                                string[] Point = new string[] { "\r\n" };
+                                string buf = result[result.Count - 1].InnerText;
                                 // The last row splits on CRLF. Field 1 is the coupon amount and
                                 // field 3 is a point amount. If the row has fewer than four
                                 // fields, an index exception goes to the caller's catch.
-                                string[] buf2 = buf.Split(Point, StringSplitOptions.None);
+                                string[] buf2 = buf.Split(new string[] { "\r\n" }, StringSplitOptions.None);
 
-                                R_select_W[0]["Coupon利用額"] = int.Parse(buf2[1].ToString().Replace(",", ""));//使用明細
+                                R_select_W[0]["Coupon利用額"] = int.Parse(buf2[1].Replace(",", ""));//使用明細
                                 // Point利用額 must already hold this month's value from state 10 or
                                 // 11-13, because the coupon page adds its fourth field to it. If
                                 // the coupon page is read twice for the same row, the amount is
                                 // added twice.
                                 int P1 = int.Parse(R_select_W[0]["Point利用額"].ToString());
-                                int P2 = int.Parse(buf2[3].ToString().Replace(",", ""));//data番号3が目的値
+                                int P2 = int.Parse(buf2[3].Replace(",", ""));//data番号3が目的値
                                 R_select_W[0]["Point利用額"] = P1 + P2; //ポイント利用金額+クーポンの中の金額
 
                                 break;
@@ -833,7 +828,6 @@ namespace cost
         }
 
         private void text_get2() {
-            string buf;
             string[] A, NDaybef;
             int Num;//数字変換用
             HtmlElementCollection result = webB1.Document.GetElementsByTagName("table");
@@ -841,7 +835,6 @@ namespace cost
                 // Only the first table with this background colour is used. If none exists, the
                 // fields keep their previous values.
                 if (tag.GetAttribute("bgcolor") == "#dddddd") {
-                    buf = tag.InnerText;
                     HtmlElementCollection tags = tag.Children[0].Children[0].Children[0].GetElementsByTagName("td");
                     A = tags[1].InnerText.Split('円');
                     NDaybef = tags[3].InnerText.Split('円');
@@ -1041,8 +1034,7 @@ namespace cost
                 if (tag.GetAttribute("id") == select_id) {
                     // "2024年03月" becomes "2024/03". The first submit input found after the text
                     // box is clicked.
-                    string joker = select_mm.Replace("年", "/").Replace("月", "");
-                    tag.InnerText = joker;
+                    tag.InnerText = select_mm.Replace("年", "/").Replace("月", "");
                     f = true;
                 }
                 // Only a submit that comes after the matching input is clicked, so document order
