@@ -65,8 +65,7 @@ namespace cost {
             int BMonth = int.Parse(parts[1]); //処理対象年月取得(月)
 
             if (BMonth == 1) {
-                int Ymonth = int.Parse(parts[0]) - 1;
-                parts[0] = Ymonth.ToString(); //処理対象年取得
+                parts[0] = (int.Parse(parts[0]) - 1).ToString(); //処理対象年取得
                 parts[1] = "12"; //処理対象年月取得(月)
             } else {
                 parts[1] = (BMonth - 1).ToString(); //処理対象年月取得(月)
@@ -186,11 +185,10 @@ namespace cost {
                 Siryou02 = Siryou02 + int.Parse(dr["Money"].ToString());
             }
 
-            Robo_DB1DataSet.Cost_WebDataTable Web = robo_DB1DataSet.Cost_Web;
             // Expects a Cost_Web row for this month and category cst_1.part[1]. Indexing [0]
             // throws if none exists. For the previous month, B_yymm_set creates that row when it
             // is missing.
-            DataRow[] dr1 = Web.Select("月='" + yymm_c + "' AND 分類='" + cst_1.part[1] + "'");
+            DataRow[] dr1 = robo_DB1DataSet.Cost_Web.Select("月='" + yymm_c + "' AND 分類='" + cst_1.part[1] + "'");
             dr1[0]["広告費_固定"] = Siryou02;
         }
 

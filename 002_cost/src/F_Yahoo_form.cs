@@ -622,7 +622,7 @@ namespace cost
             HtmlElementCollection links = webB1.Document.Body.GetElementsByTagName("a");
             foreach (HtmlElement link in links)
             {
-                if (link.GetAttribute("href").ToString() == url.ToString())
+                if (link.GetAttribute("href") == url.ToString())
                 {
                     link.InvokeMember("click");
                     break;
@@ -791,10 +791,10 @@ namespace cost
             {
                 if (table.GetAttribute("id") == "datatable" && table.Children.Count > 1)
                 {
-                    HtmlElement tr = table.Children[1];
-                    if (tr.Children.Count > 2)
+                    HtmlElement tbody = table.Children[1];
+                    if (tbody.Children.Count > 2)
                     {
-                        if (tr.Children[2].Children.Count > 1)
+                        if (tbody.Children[2].Children.Count > 1)
                         {
                             condition = 1;
                             break;
@@ -896,8 +896,7 @@ namespace cost
             // Example: "45 件中 1～20件" becomes {"45", "1", "20"}. If the text is not found, the
             // result is empty, which step 83 treats as having no ads.
             string[] sp = new string[] { " 件中 ", "～", "件" };
-            string[] split = str.Split(sp, StringSplitOptions.RemoveEmptyEntries);
-            return split;
+            return str.Split(sp, StringSplitOptions.RemoveEmptyEntries);
         }
 
         private void PageBotton(int p)
@@ -1030,7 +1029,7 @@ namespace cost
                 if (arrWord[j].Contains("ポイント"))
                     point_g += arrGold[j];
                 else
-                    point_r = point_r = arrGold[j];
+                    point_r = arrGold[j];
             }
             Y_select_W[0]["Point_付与額"] = point_g;
             Y_select_W[0]["0_Pay"] = point_r;
