@@ -40,10 +40,10 @@ namespace cost
 
             // Only Cost_Web rows whose 分類 is part[0] supply months. Sorted newest first, then read
             // backwards, so the list runs oldest to newest below the blank entry.
-            DataRow[] arr_vip = robo_DB1DataSet.Cost_Web.Select("分類 = '" + cst_1.part[0] + "'", "int_yymm DESC");
-            for (int i = arr_vip.Length; i > 0 ; i--)
+            DataRow[] searchRow = robo_DB1DataSet.Cost_Web.Select("分類 = '" + cst_1.part[0] + "'", "int_yymm DESC");
+            for (int i = searchRow.Length; i > 0 ; i--)
             {
-                mm_combo1.Items.Add(arr_vip[i-1]["月"].ToString());
+                mm_combo1.Items.Add(searchRow[i-1]["月"].ToString());
             }
             
             mm_combo1.SelectedIndex = 0;
