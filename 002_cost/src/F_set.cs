@@ -7,7 +7,7 @@ namespace cost
     {
 
         /// <summary>
-        /// yymm1 is not used in the shown code.
+        /// yymm1 is not used.
         /// </summary>
         public F_set(String yymm1, System.Windows.Forms.Form owner)
         {
